@@ -1000,7 +1000,7 @@ namespace LANNOTRA
             }
             else
             {
-                MessageBox.Show("ret =" + ret.ToString() + "  I-8017HW is not at slot " + slotIndex);
+                MessageBox.Show("ret =" + ret.ToString() + "  I-8024W is not at slot " + slotIndex);
             }
 
         }
@@ -1066,7 +1066,7 @@ namespace LANNOTRA
             /////////////////////////////
             //Save All Information as file
 
-            string sFullFileName = Platform.GetAppPath() + @"\" + "Slot" + slotIndex.ToString() + "_8017HW_Info.txt";
+            string sFullFileName = Platform.GetAppPath() + @"\" + "Slot" + slotIndex.ToString() + "_8024W_Info.txt";
             string str = string.Empty;
 
             StreamWriter sw = new StreamWriter(sFullFileName, false, System.Text.Encoding.Default);
