@@ -32,24 +32,24 @@ namespace pac8024WNet
 
         public static void Voltage_Gain(short slot, short ch, ref int gain, ref int offset)
         {
-            string[] fields = pac8014WNet.pac8014W.Find(slot, "I-8024W");
-            if (fields == null)
-            {
-                return;
-            }
-            gain = int.Parse(fields[3 + ch * 4]);
-            offset = int.Parse(fields[4 + ch * 4]);
+            ReadGain(slot, 3 + ch * 4, ref gain, ref offset);
         }
 
         public static void Current_Gain(short slot, short ch, ref int gain, ref int offset)
+        {
+            ReadGain(slot, 5 + ch * 4, ref gain, ref offset);
+        }
+
+        // The gain and offset at that field of the slot's line; left alone where no I-8024W is.
+        private static void ReadGain(short slot, int field, ref int gain, ref int offset)
         {
             string[] fields = pac8014WNet.pac8014W.Find(slot, "I-8024W");
             if (fields == null)
             {
                 return;
             }
-            gain = int.Parse(fields[5 + ch * 4]);
-            offset = int.Parse(fields[6 + ch * 4]);
+            gain = int.Parse(fields[field]);
+            offset = int.Parse(fields[field + 1]);
         }
 
         public static void VoltageOut(short slot, short ch, float value)
