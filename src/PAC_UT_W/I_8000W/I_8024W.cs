@@ -1147,7 +1147,7 @@ namespace LANNOTRA
 
         private void timer1_Tick(object sender, EventArgs e)
         {
-            short ai = 0;
+            short index = 0;
             Label[] _lbAI = new Label[] { this.lbAI0, this.lbAI1, this.lbAI2, this.lbAI3 };
             short ret = 0;
             short val = 0;
@@ -1155,14 +1155,14 @@ namespace LANNOTRA
             System.Single value = 0.0f, val2 = 0.0f;
             ComboBox[] _cboType = new ComboBox[] { this.cboType0, this.cboType1, this.cboType2, this.cboType3 };
 
-            for (ai = 0; ai < 4; ai++)
+            for (index = 0; index < 4; index++)
             {
-                if (_cboType[ai].SelectedIndex == 0)
-                    testAO[ai] = testCnt % 10 + 1;
+                if (_cboType[index].SelectedIndex == 0)
+                    testAO[index] = testCnt % 10 + 1;
                 else
-                    testAO[ai] = (2 * ((testCnt % 10) + 1));
+                    testAO[index] = (2 * ((testCnt % 10) + 1));
 
-                AutoOutput(ai, (short)_cboType[ai].SelectedIndex, testAO[ai]);
+                AutoOutput(index, (short)_cboType[index].SelectedIndex, testAO[index]);
                 System.Threading.Thread.Sleep(50);
             }
             testCnt++;
@@ -1170,14 +1170,14 @@ namespace LANNOTRA
 
 
 
-        private void AutoOutput(short index, short gain, float outVal)
+        private void AutoOutput(short index, short type, float outVal)
         {
             TrackBar[] _tkBar = new TrackBar[] { this.tkOut0, this.tkOut1, this.tkOut2, this.tkOut3 };
             Label[] _lbOut = new Label[] { this.lbOut0, this.lbOut1, this.lbOut2, this.lbOut3 };
             _tkBar[index].Value = (int)outVal * 100;
             outVal = _tkBar[index].Value / 100.0f;
             _lbOut[index].Text = string.Format("{0:0.000}", outVal);
-            if (gain == 0)
+            if (type == 0)
             {
                 pac8024WNet.pac8024W.VoltageOut(slotIndex, index, outVal);
             }
