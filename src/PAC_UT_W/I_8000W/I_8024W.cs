@@ -965,7 +965,6 @@ namespace LANNOTRA
                 fver = pac8024WNet.pac8024W.FirmwareVersion(slotIndex);
                 this.lbFirm.Text = fver.ToString("X");
 
-                _g = 0;
                 for (short index = 0; index < 4; index++)
                 {
                     _g = 0;
@@ -1007,7 +1006,6 @@ namespace LANNOTRA
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            int ret = 0;
             short fver = 0;
             Label[] _lbGainV = new Label[] { this.lbGainV0, this.lbGainV1, this.lbGainV2, this.lbGainV3 };
             Label[] _lbOffsetV = new Label[] { this.lbOffsetV0, this.lbOffsetV1, this.lbOffsetV2, this.lbOffsetV3 };
@@ -1034,8 +1032,6 @@ namespace LANNOTRA
             }
             //
             //  Get information of gain and offset
-
-            _g = 0;
 
             for (short index = 0; index < 4; index++)
             {
@@ -1067,7 +1063,6 @@ namespace LANNOTRA
             //Save All Information as file
 
             string sFullFileName = Platform.GetAppPath() + @"\" + "Slot" + slotIndex.ToString() + "_8024W_Info.txt";
-            string str = string.Empty;
 
             StreamWriter sw = new StreamWriter(sFullFileName, false, System.Text.Encoding.Default);
 
@@ -1148,11 +1143,6 @@ namespace LANNOTRA
         private void timer1_Tick(object sender, EventArgs e)
         {
             short index = 0;
-            Label[] _lbAI = new Label[] { this.lbAI0, this.lbAI1, this.lbAI2, this.lbAI3 };
-            short ret = 0;
-            short val = 0;
-            short ai_count = 0, ai_ch_index = 0;
-            System.Single value = 0.0f, val2 = 0.0f;
             ComboBox[] _cboType = new ComboBox[] { this.cboType0, this.cboType1, this.cboType2, this.cboType3 };
 
             for (index = 0; index < 4; index++)
