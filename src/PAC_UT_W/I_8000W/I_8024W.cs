@@ -7,10 +7,6 @@ using System.Windows.Forms;
 using pac8024WNet;
 using pac8014WNet;
 
-
-
-using LANNOTRA;
-
 namespace LANNOTRA
 {
     public class frmI8024W : System.Windows.Forms.Form
